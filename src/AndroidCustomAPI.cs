@@ -50,7 +50,7 @@ public static void ShowNote_gift() {
                 AndroidJNIHelper.debug = false;
                 // The class is disposed after the query, so each check creates a fresh Java class
                 // reference.
-                using (AndroidJavaClass jc = new AndroidJavaClass("com.fwunfe.zxky.business.AdBusiness"))
+                using (AndroidJavaClass jc = new AndroidJavaClass("com.omceel.gubq.business.AdBusiness"))
                 {
                     return jc.CallStatic<Boolean>("isVideoReady", tag);
                 }

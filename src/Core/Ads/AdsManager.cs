@@ -1,0 +1,10 @@
+namespace Core.Ads
+{
+    public class AdsManager
+    {
+        public enum VideoResult
+        {
+            Finished
+        }
+    }
+}
