@@ -6,8 +6,7 @@ internal class Module
 {
     public static void AdShowFailed()
     {
-        // A new Java object is created on every call and is never disposed here.
-        AndroidJavaObject jo = new AndroidJavaObject("com.omceel.gubq.business.AdBusiness");
+        using AndroidJavaObject jo = new AndroidJavaObject("com.omceel.gubq.business.AdBusiness");
         jo.CallStatic("showIAd");
     }
 
@@ -22,18 +21,18 @@ internal class Module
 
     public static void AdShowBanner()
     {
-        AndroidJavaObject jo = new AndroidJavaObject("com.omceel.gubq.business.AdBusiness");
+        using AndroidJavaObject jo = new AndroidJavaObject("com.omceel.gubq.business.AdBusiness");
         jo.CallStatic("showBAd");
     }
 public static void ShowNote_gift() {
 	Debug.Log("hipwcg  ShowNote_gift");
-        AndroidJavaObject jo = new AndroidJavaObject("com.omceel.gubq.GameGlobal");
+        using AndroidJavaObject jo = new AndroidJavaObject("com.omceel.gubq.GameGlobal");
         jo.CallStatic("setGiftView");
     }
 
     public static void HideBanner()
     {
-        AndroidJavaObject jo = new AndroidJavaObject("com.omceel.gubq.GameGlobal");
+        using AndroidJavaObject jo = new AndroidJavaObject("com.omceel.gubq.GameGlobal");
         jo.CallStatic("removeGiftView");
     }
 
@@ -56,7 +55,7 @@ public static void ShowNote_gift() {
                 }
             }
         }	public static void ShowNote() {
-        AndroidJavaObject jo = new AndroidJavaObject("com.omceel.gubq.GameGlobal");
+        using AndroidJavaObject jo = new AndroidJavaObject("com.omceel.gubq.GameGlobal");
         jo.CallStatic("showNoPay");
     }
 }

@@ -47,9 +47,10 @@ namespace UnityEngine
     {
         public static readonly List<string> Calls = new();
         public static readonly HashSet<string> LoadedVideos = new();
+        public static int Undisposed;
         readonly string className;
-        public AndroidJavaObject(string className) { this.className = className; }
-        public void Dispose() { }
+        public AndroidJavaObject(string className) { this.className = className; Undisposed++; }
+        public void Dispose() { Undisposed--; }
 
         public void CallStatic(string methodName, params object[] args) { Calls.Add(className + "." + methodName); Debug.Log("Java " + Calls[^1] + " " + string.Join(" ", args)); }
         public T CallStatic<T>(string methodName, params object[] args) { CallStatic(methodName, args); return (T)(object)LoadedVideos.Contains((string)args[0]); }

@@ -21,6 +21,7 @@ public class AndroidCustomAPITests
         Assert.False(Module.isRewardLoaded("gift_level"));
         Assert.Equal(new[] { AdBusiness + "showIAd", AdBusiness + "showBAd", GameGlobal + "setGiftView", GameGlobal + "removeGiftView", GameGlobal + "showNoPay",
             AdBusiness + "isVideoReady", AdBusiness + "isVideoReady" }, AndroidJavaObject.Calls);
+        Assert.Equal(0, AndroidJavaObject.Undisposed);
     }
 
     [Fact]
