@@ -14,9 +14,9 @@ internal class Module
     {
     	// The name must match the name the Android side sends callbacks to. Awake renames the
     	// object to the same name anyway.
-    	GameObject v_game = new GameObject("AndroidCustomAPI");
-        v_game.AddComponent<AndroidCustomAPI>();
-        UnityEngine.Object.DontDestroyOnLoad(v_game);
+    	GameObject go = new GameObject("AndroidCustomAPI");
+        go.AddComponent<AndroidCustomAPI>();
+        UnityEngine.Object.DontDestroyOnLoad(go);
     }
 
     public static void AdShowBanner()
